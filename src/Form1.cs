@@ -3,6 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO.Ports;
+using System.IO;
+using System.Collections.Generic;
 
 
 
@@ -1361,6 +1363,203 @@ namespace Parameters
                 speed.Enabled = false;
                 GenPort.Enabled = false;
             }
+        }
+
+        /// <summary>
+        /// The configuration file, read from and written to the current directory.
+        /// </summary>
+        private const string ConfigFile = "config.txt";
+
+        /// <summary>
+        /// Shows every line of the configuration file as a ticked item of loadedfile, and the name
+        /// of every variable line in names. Without a file both lists stay empty.
+        /// </summary>
+        private void loadfile_Click(object sender, EventArgs e)
+        {
+            // EndUpdate repaints the whole list; Mono does not repaint the ticks of re-added items.
+            loadedfile.BeginUpdate();
+            loadedfile.Items.Clear();
+            names.Items.Clear();
+            if (File.Exists(ConfigFile))
+            {
+                foreach (string line in File.ReadAllLines(ConfigFile))
+                {
+                    loadedfile.Items.Add(line, true);
+                    if (!line.StartsWith("port="))
+                    {
+                        names.Items.Add(line.Split('=')[0]);
+                    }
+                }
+            }
+            loadedfile.EndUpdate();
+        }
+
+        /// <summary>
+        /// Writes the configuration file anew with only the ticked lines of loadedfile.
+        /// </summary>
+        private void rebuildfile_Click(object sender, EventArgs e)
+        {
+            List<string> lines = new List<string>();
+            foreach (string line in loadedfile.CheckedItems)
+            {
+                lines.Add(line);
+            }
+            File.WriteAllLines(ConfigFile, lines);
+            loadfile_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Picking any device enables both file buttons and every parameter box. The channel boxes
+        /// wait for their group box.
+        /// </summary>
+        private void Datname_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GenConfig.Enabled = true;
+            addtofile.Enabled = true;
+            temperature.Enabled = true;
+            ustavka.Enabled = true;
+            power.Enabled = true;
+            foreach (CheckBox box in SingleParameters())
+            {
+                box.Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// The temperature box enables or disables t1 to t12; their ticks stay as they were.
+        /// </summary>
+        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        {
+            foreach (CheckBox box in Channels("t"))
+            {
+                box.Enabled = temperature.Checked;
+            }
+        }
+
+        /// <summary>
+        /// The set point box enables or disables u1 to u12; their ticks stay as they were.
+        /// </summary>
+        private void ustavka_CheckedChanged(object sender, EventArgs e)
+        {
+            foreach (CheckBox box in Channels("u"))
+            {
+                box.Enabled = ustavka.Checked;
+            }
+        }
+
+        /// <summary>
+        /// The power box enables or disables p1 to p12; their ticks stay as they were.
+        /// </summary>
+        private void power_CheckedChanged(object sender, EventArgs e)
+        {
+            foreach (CheckBox box in Channels("p"))
+            {
+                box.Enabled = power.Checked;
+            }
+        }
+
+        /// <summary>
+        /// Puts the connection line first in the configuration file, in place of an earlier one,
+        /// and keeps every other line.
+        /// </summary>
+        private void GenPort_Click(object sender, EventArgs e)
+        {
+            List<string> lines = new List<string>();
+            lines.Add(PortLine());
+            if (File.Exists(ConfigFile))
+            {
+                foreach (string line in File.ReadAllLines(ConfigFile))
+                {
+                    if (!line.StartsWith("port="))
+                    {
+                        lines.Add(line);
+                    }
+                }
+            }
+            File.WriteAllLines(ConfigFile, lines);
+            loadfile_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Writes the configuration file anew: the connection line, then the selected variables.
+        /// </summary>
+        private void GenConfig_Click(object sender, EventArgs e)
+        {
+            List<string> lines = SelectedLines();
+            lines.Insert(0, PortLine());
+            File.WriteAllLines(ConfigFile, lines);
+            loadfile_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Appends the selected variables to the configuration file.
+        /// </summary>
+        private void addtofile_Click(object sender, EventArgs e)
+        {
+            File.AppendAllLines(ConfigFile, SelectedLines());
+            loadfile_Click(sender, e);
+        }
+
+        /// <summary>
+        /// The connection line, for example "port=COM3;9600".
+        /// </summary>
+        private string PortLine()
+        {
+            return "port=" + comname.Text + ";" + speed.Text;
+        }
+
+        /// <summary>
+        /// The twelve channel boxes of a group, by the letter of their names: t, u or p.
+        /// </summary>
+        private CheckBox[] Channels(string letter)
+        {
+            CheckBox[] boxes = new CheckBox[12];
+            for (int i = 0; i < 12; i++)
+            {
+                boxes[i] = (CheckBox)Controls[letter + (i + 1)];
+            }
+            return boxes;
+        }
+
+        /// <summary>
+        /// The parameter boxes that have no channels, in the order their lines are written.
+        /// </summary>
+        private CheckBox[] SingleParameters()
+        {
+            return new CheckBox[] { channelcount, model, softversion, networkaddr, datetime,
+                zadustavka, regulating, koefficient, tintegr, tdiff, zakonreg, avariyaa, avariyab,
+                tarch };
+        }
+
+        /// <summary>
+        /// One line per ticked parameter, for example "12xt1=12;device;t1". A channel counts only
+        /// while its group box is ticked.
+        /// </summary>
+        private List<string> SelectedLines()
+        {
+            List<CheckBox> boxes = new List<CheckBox>();
+            if (temperature.Checked)
+            {
+                boxes.AddRange(Channels("t"));
+            }
+            if (ustavka.Checked)
+            {
+                boxes.AddRange(Channels("u"));
+            }
+            if (power.Checked)
+            {
+                boxes.AddRange(Channels("p"));
+            }
+            boxes.AddRange(SingleParameters());
+            List<string> lines = new List<string>();
+            foreach (CheckBox box in boxes)
+            {
+                if (box.Checked)
+                {
+                    lines.Add(prefix.Text + box.Name + "=" + term_addr.Text + ";" + datname.Text + ";" + box.Name);
+                }
+            }
+            return lines;
         }
   }
 }
