@@ -322,7 +322,7 @@ namespace Parameters
             this.temperature.TabIndex = 6;
             this.temperature.Text = "Текущая температура";
             this.temperature.UseVisualStyleBackColor = true;
-            this.temperature.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.temperature.CheckedChanged += new System.EventHandler(this.temperature_CheckedChanged);
             // 
             // t1
             // 
@@ -333,7 +333,7 @@ namespace Parameters
             this.t1.Size = new System.Drawing.Size(15, 14);
             this.t1.TabIndex = 7;
             this.t1.UseVisualStyleBackColor = true;
-            this.t1.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+            this.t1.CheckedChanged += new System.EventHandler(this.t1_CheckedChanged);
             // 
             // t2
             // 
@@ -1299,7 +1299,7 @@ namespace Parameters
     /// This handler is wired to t1 only, and it is empty, so ticking channel 1 has no side effect
     /// here. Checkboxes t2 to t12 have no handler at all.
     /// </summary>
-    private void checkBox2_CheckedChanged(object sender, System.EventArgs e)
+    private void t1_CheckedChanged(object sender, System.EventArgs e)
     {
     }
 
@@ -1428,7 +1428,7 @@ namespace Parameters
         /// <summary>
         /// The temperature box enables or disables t1 to t12; their ticks stay as they were.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void temperature_CheckedChanged(object sender, EventArgs e)
         {
             foreach (CheckBox box in Channels("t"))
             {
