@@ -5,11 +5,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.IO;
 using System.Collections.Generic;
-
-
-
-
-using System.Runtime.CompilerServices;
 namespace Parameters
 {
   public partial class Form1 : System.Windows.Forms.Form
